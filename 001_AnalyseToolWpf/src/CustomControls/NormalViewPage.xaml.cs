@@ -1,0 +1,14 @@
+namespace AnalyseToolWpf.CustomControls {
+    
+    
+    /// <summary>
+    /// NormalViewPage
+    /// </summary>
+    public partial class NormalViewPage : global::System.Windows.Controls.UserControl {
+        
+        public NormalViewPage() {
+            // Loads the layout from NormalViewPage.xaml; run it before touching its elements.
+            InitializeComponent();
+        }
+    }
+}
