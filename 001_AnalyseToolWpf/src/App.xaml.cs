@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace AnalyseToolWpf
+{
+    public partial class App : Application
+    {
+    }
+}

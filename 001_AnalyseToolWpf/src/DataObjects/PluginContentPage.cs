@@ -1,0 +1,6 @@
+namespace AnalyseToolWpf.DataObjects
+{
+    public class PluginContentPage : PageData
+    {
+    }
+}
