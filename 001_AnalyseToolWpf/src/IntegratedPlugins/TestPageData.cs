@@ -11,7 +11,7 @@ namespace AnalyseToolWpf.IntegratedPlugins
     {
         public TestPageData()
         {
-            string basePath = @"C:\Users\devuser\Documents\Workspace";
+            string basePath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\Workspace";
             Assembly a = Assembly.LoadFrom(basePath + @"\AtTestPlugin\bin\Debug\AtTestPlugin.dll");
             Type type = a.GetType("AtTestPlugin.TestPlugin");
             IAnalyseToolPlugin instance = (IAnalyseToolPlugin)Activator.CreateInstance(type);
