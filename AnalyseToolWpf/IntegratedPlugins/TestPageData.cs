@@ -12,27 +12,27 @@ namespace AnalyseToolWpf.IntegratedPlugins
         public TestPageData()
         {
             string basePath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\Workspace";
-            Assembly a = Assembly.LoadFrom(basePath + @"\AtTestPlugin\bin\Debug\AtTestPlugin.dll");
-            Type type = a.GetType("AtTestPlugin.TestPlugin");
+            Assembly pluginAssembly = Assembly.LoadFrom(basePath + @"\AtTestPlugin\bin\Debug\AtTestPlugin.dll");
+            Type type = pluginAssembly.GetType("AtTestPlugin.TestPlugin");
             IAnalyseToolPlugin instance = (IAnalyseToolPlugin)Activator.CreateInstance(type);
-            // Only an exact PageData type matches, not a subclass. With no match, pd is null, so
+            // Only an exact PageData type matches, not a subclass. With no match, pageData is null, so
             // the page content and menu text stay null.
-            AnalyseToolPluginContracts.PageData pd = instance.Contents.FirstOrDefault(pg => pg.GetType() == typeof(AnalyseToolPluginContracts.PageData)) as AnalyseToolPluginContracts.PageData;
+            AnalyseToolPluginContracts.PageData pageData = instance.Contents.FirstOrDefault(pg => pg.GetType() == typeof(AnalyseToolPluginContracts.PageData)) as AnalyseToolPluginContracts.PageData;
             Name = instance.Name;
 
             DisplayName = instance.Name;
 
-            var buff = pd?.MenuItem.MenuItemText;
+            var menuItemText = pageData?.MenuItem.MenuItemText;
             // Text such as "Icon.Home" sets the Home icon instead of text. An unknown icon name
             // leaves the icon null and the text unset.
-            if (buff != null && buff.Contains("Icon."))
+            if (menuItemText != null && menuItemText.Contains("Icon."))
             {
                 PackIconKind kind;
-                MenuItemIcon = Enum.TryParse<PackIconKind>(buff.Replace("Icon.", ""), out kind) ? kind : (PackIconKind?)null;
+                MenuItemIcon = Enum.TryParse<PackIconKind>(menuItemText.Replace("Icon.", ""), out kind) ? kind : null;
             }
-            else { MenuItemText = buff; }
+            else { MenuItemText = menuItemText; }
 
-            PageContent = pd?.PageContent;
+            PageContent = pageData?.PageContent;
         }  
     }
 }
