@@ -23,9 +23,9 @@ public class AndonLinesTest
         try
         {
             await MesDataBase.Connect(null!);
-            MesDataBase msd = new MesDataBase();
+            MesDataBase mesDataBase = new MesDataBase();
             Console.SetOut(output);
-            Program.SetAndon(await msd.GetAndonLines());
+            Program.PrintAndonLines(await mesDataBase.GetAndonLines());
         }
         finally
         {

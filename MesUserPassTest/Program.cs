@@ -13,9 +13,9 @@ internal class Program
         // only after it finishes. The null-forgiving operator only silences the nullable warning;
         // a null reference is still passed.
         await MesDataBase.Connect(null!);
-        MesDataBase msd = new MesDataBase();
-        Andon[] andon = await msd.GetAndonLines();
-        SetAndon(andon);
+        MesDataBase mesDataBase = new MesDataBase();
+        Andon[] andonLines = await mesDataBase.GetAndonLines();
+        PrintAndonLines(andonLines);
         // Waits for a key so the console window stays open to show the printed lines.
         Console.ReadKey();
     }
@@ -24,11 +24,11 @@ internal class Program
     /// Prints one line per entry, so an empty array prints nothing and a null array throws at the
     /// foreach.
     /// </summary>
-    public static void SetAndon(Andon[] andon)
+    public static void PrintAndonLines(Andon[] andonLines)
     {
-        foreach (var l in andon)
+        foreach (var line in andonLines)
         {
-            Console.WriteLine($"LINE : {l.Name} | PRODUCT : {l.MaterialInOut} | STATUS : {l.ShiftStatus} ");
+            Console.WriteLine($"LINE : {line.Name} | PRODUCT : {line.MaterialInOut} | STATUS : {line.ShiftStatus} ");
         }
     }
 }
